@@ -1,0 +1,15 @@
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// Internal, so only its own assembly can implement or call it.
+    /// </summary>
+    internal interface IAdListener
+    {
+        void FireAdLoaded();
+        void FireAdFailedToLoad(string message);
+        void FireAdOpened();
+        void FireAdClosing();
+        void FireAdClosed();
+        void FireAdLeftApplication();
+    }
+}
