@@ -229,13 +229,13 @@ public class GameScriptsTests {
         Assert.Equal(scene, Application.loadedLevelName);
     }
 
-    private static ExtraMoveSpriteSetter StartExtraMove(int coins, Sprite disabled) {
+    private static ExtraMoveSpriteSetter StartExtraMove(int coins) {
         new GameObject("CoinsHolder").AddComponent<CoinsController>().AddCoins(coins);
         new GameObject("GameManagerPanel").AddComponent<WinningConditions>();
         ExtraMoveSpriteSetter button = new GameObject("ExtraMove").AddComponent<ExtraMoveSpriteSetter>();
         button.gameObject.AddComponent<SpriteRenderer>().sprite = new Sprite();
-        button.disabled = disabled;
-        button.dolarDisabled = disabled;
+        button.disabled = new Sprite();
+        button.dolarDisabled = button.disabled;
         button.dolar = new GameObject("Dolar");
         button.dolar.AddComponent<SpriteRenderer>().sprite = new Sprite();
         button.gameObject.SendMessage("Start");
@@ -252,7 +252,7 @@ public class GameScriptsTests {
 
     [Fact]
     public void ExtraMovesAreBoughtWhileThreeHundredCoinsRemain() {
-        ExtraMoveSpriteSetter button = StartExtraMove(600, new Sprite());
+        ExtraMoveSpriteSetter button = StartExtraMove(600);
         Click(button, "OnMouseOver");
         Assert.Equal("1 10 300 False False", ExtraMoveState(button));
         Click(button, "OnMouseOver");
@@ -263,7 +263,7 @@ public class GameScriptsTests {
 
     [Fact]
     public void ExtraMoveIsDisabledFromTheStartBelowThreeHundredCoins() {
-        ExtraMoveSpriteSetter button = StartExtraMove(299, new Sprite());
+        ExtraMoveSpriteSetter button = StartExtraMove(299);
         Click(button, "OnMouseOver");
         Assert.Equal("0 0 299 True True", ExtraMoveState(button));
     }
