@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// Grants coins once per calendar day and counts consecutive days played. A gap of two or more days
@@ -21,18 +22,23 @@ public class DailyReward : MonoBehaviour {
 
     private bool showDialog;
 
+    // Stored the same way whatever the device's region or language.
+    private const string DateFormat = "yyyy-MM-dd";
+
 	void Awake() {
         lastDayPlayed = PlayerPrefs.GetString("lastDayPlayed", string.Empty);
         Debug.Log(lastDayPlayed);
         if (lastDayPlayed.Equals(string.Empty)) {
             daysPlayed = 1;
             PlayerPrefs.SetInt("daysPlayed", daysPlayed);
-            // Written with DateTime.ToString and read back with DateTime.Parse, so both depend on
-            // the current culture's date format.
-            PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.ToString());
+            PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.ToString(DateFormat, CultureInfo.InvariantCulture));
             showDialog = true;
         } else {
-            DateTime lastPlayed = DateTime.Parse(lastDayPlayed);
+            DateTime lastPlayed;
+            if (!DateTime.TryParseExact(lastDayPlayed, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out lastPlayed)) {
+                // Stored by an earlier version in the culture of the time.
+                lastPlayed = DateTime.Parse(lastDayPlayed);
+            }
             // Both values are midnights, so this is whole days: 86,400,000 ms is one day,
             // 172,800,000 is two.
             double difference = (DateTime.Today - lastPlayed).TotalMilliseconds;
@@ -40,12 +46,12 @@ public class DailyReward : MonoBehaviour {
                 daysPlayed = PlayerPrefs.GetInt("daysPlayed", 1);
                 daysPlayed++;
                 PlayerPrefs.SetInt("daysPlayed", daysPlayed);
-                PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.ToString());
+                PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.ToString(DateFormat, CultureInfo.InvariantCulture));
                 showDialog = true;
             } else if (difference >= 172800000) {
                 daysPlayed = 1;
                 PlayerPrefs.SetInt("daysPlayed", 1);
-                PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.ToString());
+                PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.ToString(DateFormat, CultureInfo.InvariantCulture));
                 showDialog = true;
             } else {
                 // Same day, or a date earlier than the stored one: no dialog and no coins.

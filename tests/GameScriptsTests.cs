@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Assets.Plugins.SmartLevelsMap.Scripts;
 using UnityEngine;
@@ -60,6 +61,19 @@ public class GameScriptsTests {
         PlayerPrefs.SetString("lastDayPlayed", DateTime.Today.AddDays(-daysAgo).ToString());
         PlayerPrefs.SetInt("daysPlayed", daysPlayed);
         Assert.Equal(expected, RunDailyReward());
+    }
+
+    [Fact]
+    public void DailyRewardReadsItsDateAfterTheRegionChanges() {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try {
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            RunDailyReward();
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            Assert.Equal("False   60", RunDailyReward());
+        } finally {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     private static void EndLevel(bool finished, int level, int score, int boardSize) {
