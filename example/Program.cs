@@ -1,12 +1,12 @@
 // Plays the engine's part: builds what each scene would hold, wires the scripts' public fields,
-// sends the engine's messages, and prints what each job of the game scripts gave.
+// sends the engine's messages, and prints what the game scripts did.
 using System;
 using Assets.Plugins.SmartLevelsMap.Scripts;
 using UnityEngine;
 
 PlayerPrefs.DeleteAll();
 
-// 1. Daily reward, on the first day ever.
+// Daily reward, on the first day ever.
 Application.LoadLevel("map");
 GameObject coinsHolder = new GameObject("CoinsHolder");
 coinsHolder.AddComponent<CoinsController>();
@@ -21,32 +21,32 @@ reward.tomorrowValue = new GameObject("TomorrowValue");
 UILabel tomorrow = reward.tomorrowValue.AddComponent<UILabel>();
 reward.gameObject.SendMessage("Awake");
 reward.gameObject.SendMessage("Start");
-Console.WriteLine("1. daily reward: dialog shown " + rewardDialog.active + ", today " + today.text
+Console.WriteLine("daily reward: dialog shown " + rewardDialog.active + ", today " + today.text
     + ", tomorrow " + tomorrow.text + ", coins " + coinsHolder.GetComponent<CoinsController>().getCoins());
 
-// 2. Stars for a finished story level: level 32 with 12000 points.
+// Stars for a finished story level: level 32 with 12000 points.
 GameData.isStoryLevelFinished = true;
 GameData.storyLevel = 32;
 GameData.scoreAchieved = 12000;
 new GameObject("UnlockLevel").AddComponent<UnlockLevel>().gameObject.SendMessage("Start");
-Console.WriteLine("2. stars: level 32 has " + LevelsMap.GetStars(32));
+Console.WriteLine("stars: level 32 has " + LevelsMap.GetStars(32));
 
-// 3. Level 33 finished, now that level 32 has its stars.
+// Level 33 finished, now that level 32 has its stars.
 GameData.storyLevel = 33;
 GameData.scoreAchieved = 9000;
 new GameObject("UnlockLevel").AddComponent<UnlockLevel>().gameObject.SendMessage("Start");
-Console.WriteLine("3. next map: level 33 has " + LevelsMap.GetStars(33) + " stars, scene " + Application.loadedLevelName
+Console.WriteLine("next map: level 33 has " + LevelsMap.GetStars(33) + " stars, scene " + Application.loadedLevelName
     + ", mapTwoUnlocked " + GameData.mapTwoUnlocked + ", mapTwo " + PlayerPrefs.GetInt("mapTwo", 0));
 
-// 4. Map two with its lock icon hidden.
+// Map two with its lock icon hidden.
 GameObject lockIcon = new GameObject("LockIcon");
 lockIcon.SetActive(false);
 UnlockNextMap unlockNextMap = new GameObject("UnlockNextMap").AddComponent<UnlockNextMap>();
 unlockNextMap.lockIcon = lockIcon;
 unlockNextMap.gameObject.SendMessage("Start");
-Console.WriteLine("4. map unlock in " + Application.loadedLevelName + ": mapThreeUnlocked " + GameData.mapThreeUnlocked);
+Console.WriteLine("map unlock in " + Application.loadedLevelName + ": mapThreeUnlocked " + GameData.mapThreeUnlocked);
 
-// 5. Points still needed on an 8x8 board of level 40, at 8000 points.
+// Points still needed on an 8x8 board of level 40, at 8000 points.
 Application.LoadLevel("lvl5gems");
 GameData.storyLevel = 40;
 GameObject gameManagerPanel = new GameObject("GameManagerPanel");
@@ -57,7 +57,7 @@ gameManager.score = 8000;
 WinningConditions winningConditions = gameManagerPanel.AddComponent<WinningConditions>();
 winningConditions.allowedMoves = 20;
 winningConditions.TimeGiven = 60;
-Console.Write("5. points for stars:");
+Console.Write("points for stars:");
 foreach (string star in new[] { "first", "second", "third" }) {
     GameObject counter = new GameObject(star);
     counter.AddComponent<TextMesh>();
@@ -68,10 +68,10 @@ foreach (string star in new[] { "first", "second", "third" }) {
 }
 Console.WriteLine(", board size " + GameData.boardSize);
 
-// 6. Like and Rate labels, with only the Like dialog open.
+// Like and Rate labels, with only the Like dialog open.
 new GameObject("LikeDialog");
 new GameObject("RateDialog").SetActive(false);
-Console.Write("6. labels:");
+Console.Write("labels:");
 foreach (string labelName in new[] { "LikeLevelLabel", "RateLabel" }) {
     GameObject labelObject = new GameObject(labelName);
     labelObject.AddComponent<UILabel>().text = "Enjoying level ";
@@ -82,16 +82,16 @@ foreach (string labelName in new[] { "LikeLevelLabel", "RateLabel" }) {
 }
 Console.WriteLine();
 
-// 7. The back key on a games dialog.
+// The back key on a games dialog.
 GameObject gamesDialog = new GameObject("GamesDialog");
 DissmisGamesDialog dismiss = new GameObject("DismissButton").AddComponent<DissmisGamesDialog>();
 dismiss.dialog = gamesDialog;
 Input.HoldKey(KeyCode.Escape);
 dismiss.gameObject.SendMessage("Update");
 Input.ReleaseAll();
-Console.WriteLine("7. dismiss: dialog shown " + gamesDialog.active);
+Console.WriteLine("dismiss: dialog shown " + gamesDialog.active);
 
-// 9. Buy an extra move with the daily reward's 60 coins and 300 more.
+// Buy an extra move with the daily reward's 60 coins and 300 more.
 coinsHolder = new GameObject("CoinsHolder");
 coinsHolder.AddComponent<CoinsController>().AddCoins(300);
 Sprite disabled = new Sprite();
@@ -105,15 +105,15 @@ extraMove.gameObject.SendMessage("Start");
 Input.PressMouseButton(0);
 extraMove.gameObject.SendMessage("OnMouseOver");
 Input.ReleaseAll();
-Console.WriteLine("9. extra move: moves " + winningConditions.allowedMoves + ", time " + winningConditions.TimeGiven
+Console.WriteLine("extra move: moves " + winningConditions.allowedMoves + ", time " + winningConditions.TimeGiven
     + ", coins " + coinsHolder.GetComponent<CoinsController>().getCoins()
     + ", button disabled " + (extraMove.GetComponent<SpriteRenderer>().sprite == disabled));
 
-// 8. Quick match from the menu, which loads its board.
+// Quick match from the menu, which loads its board.
 Application.LoadLevel("menu");
 levelStarter starter = new GameObject("QuickMatch").AddComponent<levelStarter>();
 Input.PressMouseButton(0);
 starter.gameObject.SendMessage("OnMouseOver");
 Input.ReleaseAll();
-Console.WriteLine("8. quick match: scene " + Application.loadedLevelName + ", canShowAd " + levelStarter.canShowAd
+Console.WriteLine("quick match: scene " + Application.loadedLevelName + ", canShowAd " + levelStarter.canShowAd
     + ", isQuickMatch " + GameData.isQuickMatch);
